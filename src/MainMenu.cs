@@ -47,6 +47,6 @@ public class MainMenu : MonoBehaviour
 
     public void registerPress()
     {
-
+        accountReg.SetActive(true);
     }
 }
